@@ -17,6 +17,11 @@ namespace uBenchmark {
 			_res_height = res_height;
 			_res_index  = res_index;
 		}
+
+		// shown in the resolution list and the report, e.g. "1280x1024"
+		public override string ToString() {
+			return _res_width + "x" + _res_height;
+		}
 	}
 
 	/// <summary>

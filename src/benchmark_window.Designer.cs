@@ -11,6 +11,9 @@ namespace uBenchmark
     // main benchmark window 
     public partial class benchmark_window : System.Windows.Forms.Form
     {
+        // registry key that keeps the presets behaviour options and the presets open on exit
+        private const string registry_key = "HKEY_CURRENT_USER\\Software\\4A-Games\\Metro2033\\Benchmark";
+
         // presets behaviour options
         private bool _load_last_preset;
         private bool _save_changes_on_exit;
@@ -1689,6 +1692,9 @@ namespace uBenchmark
                 num = num2;
             }
             this.lbPresets.SelectedIndex = (int)num;
+            // the list may report the change of selection before the item is gone, so the buttons
+            // are set again for the list as it is now
+            update_params_access();
         }
 
         private void benchmark_window_FormClosing(object sender, FormClosingEventArgs e)
@@ -1720,7 +1726,7 @@ namespace uBenchmark
                 Array.Resize<string>(ref array, array.Length + 1);
                 array.SetValue(bp.file_name(), array.Length - 1);
             }
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\4A-Games\\Metro2033\\Benchmark", "Presets", array);
+            Registry.SetValue(registry_key, "Presets", array);
         }
 
         private void cbDirectX_SelectedIndexChanged(object sender, EventArgs e)
@@ -1829,14 +1835,14 @@ namespace uBenchmark
         {
             byte enabled=(byte)(this.chkLoadLast.Checked ? 1 : 0);
             _load_last_preset = (enabled!=0);
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\4A-Games\\Metro2033\\Benchmark", "LoadLast", (enabled!=0));
+            Registry.SetValue(registry_key, "LoadLast", (enabled!=0));
         }
 
         private void chkSaveOnExit_CheckedChanged(object sender, EventArgs e)
         {
             byte enabled = (byte)(this.chkSaveOnExit.Checked ? 1 : 0);
             _save_changes_on_exit = (enabled != 0);
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\4A-Games\\Metro2033\\Benchmark", "AutoSaveChanges", (enabled != 0));
+            Registry.SetValue(registry_key, "AutoSaveChanges", (enabled != 0));
         }
 
         private void numRuns_ValueChanged(object sender, EventArgs e)
