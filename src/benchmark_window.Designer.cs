@@ -370,7 +370,7 @@ namespace uBenchmark
         private unsafe void create_svg_and_csv(bench_params bp, benchmarks_results *br, String path, uint max_fps, float bench_time, uint run)
         {
             XmlDocument doc = new XmlDocument();
-            XmlNode docNode = doc.CreateDocumentType("svg", null, null, "");
+            XmlNode docNode = doc.CreateDocumentType("svg", null, null, null);
             doc.AppendChild(docNode);
 
             /*

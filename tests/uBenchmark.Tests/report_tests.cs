@@ -57,10 +57,13 @@ namespace uBenchmark.Tests
                         averages[p] = figure(page, run, "Average frame rate");
                         Assert.InRange(averages[p], fps.Min(), fps.Max());
 
+                        // a document type with an empty internal subset, "<!DOCTYPE svg[]>", keeps browsers from drawing the graph
+                        string svg_file = Path.Combine(dir, names[p] + "_run" + run + ".svg");
+                        Assert.StartsWith("<!DOCTYPE svg>", File.ReadAllText(svg_file));
                         // the trace stays under the top grid line
                         XmlDocument svg = new XmlDocument();
                         svg.XmlResolver = null;
-                        svg.Load(Path.Combine(dir, names[p] + "_run" + run + ".svg"));
+                        svg.Load(svg_file);
                         Func<string, float[]> ys = xpath => svg.SelectSingleNode(xpath).Attributes["d"].Value
                             .Split(new[] { 'M', 'L', 'z' }, StringSplitOptions.RemoveEmptyEntries).SelectMany(points =>
                             {
