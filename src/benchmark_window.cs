@@ -9,7 +9,7 @@ using Microsoft.Win32;
 
 namespace uBenchmark
 {
-    // main benchmark window: option lists, presets kept over a restart
+    // main benchmark window: option lists, remembered presets, New and Clone, the benchmark run and its report
     public partial class benchmark_window
     {
         // supported API versions, the index being bench_params._dx_api
