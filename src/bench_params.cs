@@ -186,7 +186,7 @@ namespace uBenchmark {
 			// cut the name at the first delimiter
 			char[] del = {'.', '\u0001'};
 
-			string[] _name_parts = _name.Split(del);
+			string[] _name_parts = Path.GetFileName(name).Split(del);
 			if (_name_parts.Length > 0) _name = _name_parts[0];
 
 			// set fields

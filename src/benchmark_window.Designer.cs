@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 using System.Drawing;
+using System.Globalization;
 using Microsoft.Win32;
 
 namespace uBenchmark
@@ -355,14 +356,14 @@ namespace uBenchmark
         {
             StringBuilder so=new StringBuilder("M ");
             // start point
-            so.Append(Convert.ToString(start_x));
+            so.Append(Convert.ToString(start_x, CultureInfo.InvariantCulture));
             so.Append(" ");
-            so.Append(Convert.ToString(start_y));
+            so.Append(Convert.ToString(start_y, CultureInfo.InvariantCulture));
             so.Append(" L ");
             // end point
-            so.Append(Convert.ToString(end_x));
+            so.Append(Convert.ToString(end_x, CultureInfo.InvariantCulture));
             so.Append(" ");
-            so.Append(Convert.ToString(end_y));
+            so.Append(Convert.ToString(end_y, CultureInfo.InvariantCulture));
             so.Append(" ");
             return so.ToString();
         }
@@ -448,16 +449,16 @@ namespace uBenchmark
                     float instant_fps = (float)(1 / frame_time);
                     if (i == 3)
                     {
-                        s += (" M "+Convert.ToString(400) + " " + Convert.ToString((float)(2720 - instant_fps * fps_per_tenth_graph_height)) + " L ");
+                        s += (" M "+Convert.ToString(400) + " " + Convert.ToString((float)(2720 - instant_fps * fps_per_tenth_graph_height), CultureInfo.InvariantCulture) + " L ");
                     }
                     else
                     {
                         // calculate total run time as seconds since start of run to frame time
                         double_frame_time = (float)(double_frame_time + frame_time);
-                        s += (Convert.ToString((float)(double_frame_time * x_units_per_second + 400)) + " " + Convert.ToString((float)(2720 - instant_fps * fps_per_tenth_graph_height)) + " ");
+                        s += (Convert.ToString((float)(double_frame_time * x_units_per_second + 400), CultureInfo.InvariantCulture) + " " + Convert.ToString((float)(2720 - instant_fps * fps_per_tenth_graph_height), CultureInfo.InvariantCulture) + " ");
                     }
                     // save frame to file
-                    out_file.Write(Convert.ToString(i-3) + ", " + Convert.ToString(instant_fps) + ", " + Convert.ToString(double_frame_time) + "\n");
+                    out_file.Write(Convert.ToString(i-3) + ", " + Convert.ToString(instant_fps, CultureInfo.InvariantCulture) + ", " + Convert.ToString(double_frame_time, CultureInfo.InvariantCulture) + "\n");
                 }
                 s += (Convert.ToString(4100) + " " + Convert.ToString(2720) + " " + Convert.ToString(400) + " " + Convert.ToString(2720) + " z ");
             
@@ -489,7 +490,7 @@ namespace uBenchmark
             do
             {
                 XmlElement xText = doc.CreateElement("text");
-                xText.SetAttribute("x", Convert.ToString(x_pos_in_pixels));
+                xText.SetAttribute("x", Convert.ToString(x_pos_in_pixels, CultureInfo.InvariantCulture));
                 xText.SetAttribute("y", Convert.ToString(2853));
                 xText.AppendChild(doc.CreateTextNode(Convert.ToString(total_sec)));
                 xGroup.AppendChild(xText);
@@ -539,7 +540,7 @@ namespace uBenchmark
             {
                 XmlElement yText = doc.CreateElement("text");
                 yText.SetAttribute("x", Convert.ToString(335));
-                yText.SetAttribute("y", Convert.ToString(y_pos_in_pixels + 15));
+                yText.SetAttribute("y", Convert.ToString(y_pos_in_pixels + 15, CultureInfo.InvariantCulture));
                 yText.AppendChild(doc.CreateTextNode(Convert.ToString(total_fps)));
                 yGroup.AppendChild(yText);
 

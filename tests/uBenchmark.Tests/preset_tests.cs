@@ -125,7 +125,7 @@ namespace uBenchmark.Tests
         }
 
         [Fact]
-        public void save_then_load_gives_back_every_option_and_the_name_cut_at_the_first_dot()
+        public void save_then_load_gives_back_every_option_and_the_file_name_cut_at_the_first_dot()
         {
             string dir = temp_folder();
             string file = Path.Combine(dir, "fast.v2.mbcfg");
@@ -133,7 +133,7 @@ namespace uBenchmark.Tests
             Assert.True(bp.save(file));
             Assert.True(bp._saved);
 
-            bench_params loaded = new bench_params("fast.v2.mbcfg", 0, 0, 0, 0, 0, 0, 0, false, false, false, 0, 3);
+            bench_params loaded = new bench_params("other", 0, 0, 0, 0, 0, 0, 0, false, false, false, 0, 3);
             Assert.True(loaded.load(file));
             Assert.Equal(1, loaded.op_Equality(bp));
             Assert.Equal(new object[] { true, 10u, file, true }, new object[] { loaded._physx, loaded._resolution._res_index, loaded.file_name(), loaded._saved });
