@@ -34,7 +34,7 @@ namespace uBenchmark
             "Sub-scattering"
         };
 
-        private static readonly String[] bump_mpping = new String[]{
+        private static readonly String[] bump_mapping = new String[]{
             "Coarse",
             "Coarse",
             "Precise",
@@ -291,7 +291,7 @@ namespace uBenchmark
             {
                 lblMotionBlurDesc.Text=motion_blur[cbQuality.SelectedIndex];
                 lblSkinShadingDesc.Text=skin_shading[cbQuality.SelectedIndex];
-                lblBumpMappingDesc.Text=bump_mpping[cbQuality.SelectedIndex];
+                lblBumpMappingDesc.Text=bump_mapping[cbQuality.SelectedIndex];
                 lblSoftParticlesDesc.Text=soft_particles[cbQuality.SelectedIndex];
                 lblShadowResolutionDesc.Text=shadow_resolution[cbQuality.SelectedIndex];
                 lblLightMaterialInteractionDesc.Text=light_material_interaction[cbQuality.SelectedIndex];
