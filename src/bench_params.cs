@@ -206,7 +206,7 @@ namespace uBenchmark {
 		}
 
 		// comparator for two benchmarks
-		public int op_Equality(bench_params bp) {
+		public int is_equal(bench_params bp) {
 			// _res_index and _physx are left out, so presets that differ only there compare equal;
 			// the result is 1 for equal and 0 otherwise.
 			return _name == bp._name && _dx_api == bp._dx_api && _resolution._res_height == bp._resolution._res_height && _resolution._res_width == bp._resolution._res_width && _quality == bp._quality && _antialiasing == bp._antialiasing &&

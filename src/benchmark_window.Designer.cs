@@ -1620,7 +1620,7 @@ namespace uBenchmark
                         parse = (bench_params)this.lbPresets.Items[i];
                         if (parse._name == bp._name)
                         {
-                            if (parse.op_Equality(bp) != 0)
+                            if (parse.is_equal(bp) != 0)
                             {
                                 MessageBox.Show("Preset [" + parse._name + "] already exist!");
                             }

@@ -53,7 +53,7 @@ namespace uBenchmark.Tests
                 Assert.False(copy._saved);
                 Assert.Equal("", copy.file_name());
                 copy._name = original._name;
-                Assert.Equal(1, copy.op_Equality(original));
+                Assert.Equal(1, copy.is_equal(original));
                 Assert.Equal(original._physx, copy._physx);
                 Assert.Equal(original._resolution._res_index, copy._resolution._res_index);
 
@@ -135,13 +135,13 @@ namespace uBenchmark.Tests
 
             bench_params loaded = new bench_params("other", 0, 0, 0, 0, 0, 0, 0, false, false, false, 0, 3);
             Assert.True(loaded.load(file));
-            Assert.Equal(1, loaded.op_Equality(bp));
+            Assert.Equal(1, loaded.is_equal(bp));
             Assert.Equal(new object[] { true, 10u, file, true }, new object[] { loaded._physx, loaded._resolution._res_index, loaded.file_name(), loaded._saved });
 
             // missing elements take load's defaults
             File.WriteAllText(file, "<bench ver='0'><quality>2</quality></bench>");
             Assert.True(loaded.load(file));
-            Assert.Equal(1, loaded.op_Equality(new bench_params("fast", 0, 1280, 1024, 0, 2, 0, 0, false, false, false, 0, 3)));
+            Assert.Equal(1, loaded.is_equal(new bench_params("fast", 0, 1280, 1024, 0, 2, 0, 0, false, false, false, 0, 3)));
 
             Assert.False(loaded.load(Path.Combine(dir, "gone.mbcfg")));
             Directory.Delete(dir, true);
@@ -151,10 +151,10 @@ namespace uBenchmark.Tests
         public void equality_ignores_resolution_index_and_physx_only()
         {
             bench_params a = new bench_params("p", 1, 1280, 1024, 7, 2, 1, 1, false, false, true, 1, 3);
-            Assert.Equal(1, a.op_Equality(new bench_params("p", 1, 1280, 1024, 0, 2, 1, 1, true, false, true, 1, 3)));
-            Assert.Equal(0, a.op_Equality(new bench_params("p", 1, 1280, 1024, 7, 3, 1, 1, false, false, true, 1, 3)));
-            Assert.Equal(0, a.op_Equality(new bench_params("q", 1, 1280, 1024, 7, 2, 1, 1, false, false, true, 1, 3)));
-            Assert.Equal(0, a.op_Equality(new bench_params("p", 1, 1280, 720, 7, 2, 1, 1, false, false, true, 1, 3)));
+            Assert.Equal(1, a.is_equal(new bench_params("p", 1, 1280, 1024, 0, 2, 1, 1, true, false, true, 1, 3)));
+            Assert.Equal(0, a.is_equal(new bench_params("p", 1, 1280, 1024, 7, 3, 1, 1, false, false, true, 1, 3)));
+            Assert.Equal(0, a.is_equal(new bench_params("q", 1, 1280, 1024, 7, 2, 1, 1, false, false, true, 1, 3)));
+            Assert.Equal(0, a.is_equal(new bench_params("p", 1, 1280, 720, 7, 2, 1, 1, false, false, true, 1, 3)));
         }
     }
 }
