@@ -683,79 +683,75 @@ namespace uBenchmark
 		
 		private unsafe String create_html_preset_report(bench_params bp,benchmarks_results *br,String dir)
 		{    
-            ushort dxa = bp._dx_api;
-            String cdx_multi;
-            uint induce_index;
-            String csettings_res_index;
-            ushort query_cdx;
-            String csettings_cdx;
-            String csettings_aa_multi;
+            ushort api = bp._dx_api;
+            String dof_setting;
+            String resolution_setting;
+            String api_setting;
+            String antialiasing_setting;
 
-            if (dxa > 1)
+            if (api > 1)
             {
                 if (bp._dof)
                 {
-                    cdx_multi = "Enabled";
+                    dof_setting = "Enabled";
                 }
                 else
                 {
-                    cdx_multi = "Disabled";
+                    dof_setting = "Disabled";
                 }
             }
             else
             {
-                cdx_multi = "Not supported";
+                dof_setting = "Not supported";
             }
-            String csettings_dx11;
-            if (dxa > 1)
+            String tesselation_setting;
+            if (api > 1)
             {
                 if (bp._tesselation)
                 {
-                    csettings_dx11 = "Enabled; ";
+                    tesselation_setting = "Enabled; ";
                 }
                 else
                 {
-                    csettings_dx11 = "Disabled; ";
+                    tesselation_setting = "Disabled; ";
                 }
             }
             else
             {
-                csettings_dx11 = "Not supported; ";
+                tesselation_setting = "Not supported; ";
             }
-            String csettings_physx;
+            String physx_setting;
             if (bp._physx)
             {
-                csettings_physx = "Enabled; ";
+                physx_setting = "Enabled; ";
             }
             else
             {
-                csettings_physx = "Disabled; ";
+                physx_setting = "Disabled; ";
             }
-            if (dxa > 0)
+            if (api > 0)
             {
-                csettings_aa_multi = cbAntialiasing.Items[(int)bp._antialiasing].ToString();
+                antialiasing_setting = cbAntialiasing.Items[bp._antialiasing].ToString();
                 
             }
             else
             {
-                csettings_aa_multi = cbAntialiasing.Items[0].ToString();
+                antialiasing_setting = cbAntialiasing.Items[0].ToString();
             }
-			query_cdx = bp._dx_api;
-            if (cbDirectX.Items.Count > (int)query_cdx)
+            if (cbDirectX.Items.Count > api)
             {
-                csettings_cdx = cbDirectX.Items[(int)query_cdx].ToString();
+                api_setting = cbDirectX.Items[api].ToString();
             } else
 			{
-                csettings_cdx = cbDirectX.Items[cbDirectX.Items.Count - 1].ToString();
+                api_setting = cbDirectX.Items[cbDirectX.Items.Count - 1].ToString();
 			}
-            induce_index = bp._resolution._res_index;
-            if (cbResolution.Items.Count > (int)induce_index)
+            if (cbResolution.Items.Count > (int)bp._resolution._res_index)
             {
-                csettings_res_index = cbResolution.Items[(int)induce_index].ToString();
+                resolution_setting = cbResolution.Items[(int)bp._resolution._res_index].ToString();
             }
 			else
 			{
-                csettings_res_index = cbResolution.Items[cbResolution.Items.Count - 1].ToString();
+                resolution_setting = cbResolution.Items[cbResolution.Items.Count - 1].ToString();
 			}
 			DateTime date = DateTime.Now;
 
@@ -766,25 +762,24 @@ namespace uBenchmark
 				"<table class=\"sample\">"+
 				"<tr style=\"color: White;\">"+
 				"<td style=\"width: 100%; background-color: #121212;\" id=\"benchmarkRunTableTitle\" colspan=\"2\" rowspan=\"1\"><big>METRO 2033 BENCHMARK RESULTS</big><br /><big>" + date.ToString() + "</big><br /><big>"+bp._name+"</big><br /><small><hr style=\"width: 100%; height: 2px;\" /><span style=\"font-style: italic;\" id=\"benchmarkRunTableSettings\"><span style=\"font-weight: bold; font-style: italic;\">Options: </span>" +
-				"Resolution: " + csettings_res_index + "; " +
-				"DirectX: " + csettings_cdx + "; " +
-				"Quality: " + cbQuality.Items[(int)bp._quality].ToString() + "; " +
-				"Antialiasing: " + csettings_aa_multi + "; " +
-				"Texture filtering: " + cbTextureFiltering.Items[(int)bp._texture_filtering].ToString() + "; " +
-				"Advanced PhysX: " + csettings_physx +
-				"Tesselation: " + csettings_dx11 +
-				"DOF: " + cdx_multi + "</span></small></td>"+
+				"Resolution: " + resolution_setting + "; " +
+				"DirectX: " + api_setting + "; " +
+				"Quality: " + cbQuality.Items[bp._quality].ToString() + "; " +
+				"Antialiasing: " + antialiasing_setting + "; " +
+				"Texture filtering: " + cbTextureFiltering.Items[bp._texture_filtering].ToString() + "; " +
+				"Advanced PhysX: " + physx_setting +
+				"Tesselation: " + tesselation_setting +
+				"DOF: " + dof_setting + "</span></small></td>"+
 				"</tr>" + 
                 create_html_run_report(bp, br,dir);
 		}
 		
 		private String create_html_footer()
 		{
-            String sf = "</div>";
 			return
 				"</table><br /><hr style=\"width: 100%; height: 2px;\" /><br /></span></p></span><br />© 2010 FENRARO Inc.  Developed by 4A Games.  4A Games Limited and their respective logo are trademarks of 4A Games Limited.  PhysX © 2002-2010 NVIDIA Corporation.  All Rights Reserved.  NVIDIA, the NVIDIA logo, PhysX, the PhysX logo are registered trademarks and/or trademarks of NVIDIA Corporation in the United States and other countries and used under license.  PathEngine and its logo are trademarks of PathEngine.  Facial animations powered by FaceFX © 2002-2009, OC3 Entertainment, Inc. and its licensors.  All rights reserved.  Metro 2033 is based on a book by Dmitry Glukhovsky.  FENRARO and the FENRARO logo are trademarks and/or registered trademarks of FENRARO Inc.  All rights reserved.  All other trademarks, logos and copyrights are property of their respective owners.<br />" +
-                sf +
-                sf +
+                "</div>" +
+                "</div>" +
 				"</body>" +
 				"</html>";
 		}
