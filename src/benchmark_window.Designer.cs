@@ -354,18 +354,18 @@ namespace uBenchmark
 
         private String create_svg_line(float start_x, float start_y,float end_x,float end_y)
         {
-            StringBuilder so=new StringBuilder("M ");
+            StringBuilder line=new StringBuilder("M ");
             // start point
-            so.Append(Convert.ToString(start_x, CultureInfo.InvariantCulture));
-            so.Append(" ");
-            so.Append(Convert.ToString(start_y, CultureInfo.InvariantCulture));
-            so.Append(" L ");
+            line.Append(Convert.ToString(start_x, CultureInfo.InvariantCulture));
+            line.Append(" ");
+            line.Append(Convert.ToString(start_y, CultureInfo.InvariantCulture));
+            line.Append(" L ");
             // end point
-            so.Append(Convert.ToString(end_x, CultureInfo.InvariantCulture));
-            so.Append(" ");
-            so.Append(Convert.ToString(end_y, CultureInfo.InvariantCulture));
-            so.Append(" ");
-            return so.ToString();
+            line.Append(Convert.ToString(end_x, CultureInfo.InvariantCulture));
+            line.Append(" ");
+            line.Append(Convert.ToString(end_y, CultureInfo.InvariantCulture));
+            line.Append(" ");
+            return line.ToString();
         }
 
         private unsafe void create_svg_and_csv(bench_params bp, benchmarks_results *br, String path, uint max_fps, float bench_time, uint run)
@@ -377,10 +377,10 @@ namespace uBenchmark
             /*
              * BEGIN: create in-document SVG
              */
-            XmlNode rootNode = doc.CreateElement("svg");
-            ((XmlElement)rootNode).SetAttribute("viewBox", "0 0 " + Convert.ToString(4320) + " " + Convert.ToString(3240));
-            ((XmlElement)rootNode).SetAttribute("version", "1.1");
-            ((XmlElement)rootNode).SetAttribute("xmlns", "http://www.w3.org/2000/svg");
+            XmlElement rootNode = doc.CreateElement("svg");
+            rootNode.SetAttribute("viewBox", "0 0 4320 3240");
+            rootNode.SetAttribute("version", "1.1");
+            rootNode.SetAttribute("xmlns", "http://www.w3.org/2000/svg");
             doc.AppendChild(rootNode);
 
             // <defs>
@@ -417,8 +417,8 @@ namespace uBenchmark
             bg.SetAttribute("id", "graphWhiteRectangleNode");
             bg.SetAttribute("x", "0");
             bg.SetAttribute("y", "0");
-            bg.SetAttribute("width", Convert.ToString(4320));
-            bg.SetAttribute("height", Convert.ToString(3240));
+            bg.SetAttribute("width", "4320");
+            bg.SetAttribute("height", "3240");
             backgroundGroup.AppendChild(bg);
             doc.DocumentElement.AppendChild(backgroundGroup);
 
@@ -429,18 +429,18 @@ namespace uBenchmark
             out_file.Write("frame, fps, time\n");
 
             // generate black line as time graphic
-            String s = "";
+            String trace_path = "";
             if (br->size() > run && (br->at(run))->data.size() > 9)
             {
                 // convert run time and maximal fps to diagram units
-                float x_units_per_second = (float)(3700.0 / (bench_time + 0.0));
-                float fps_per_tenth_graph_height = (float)(2260.0 / (max_fps + 0.0));
+                float x_units_per_second = (float)(3700.0 / bench_time);
+                float y_units_per_fps = (float)(2260.0 / max_fps);
                 traceFillGroup.SetAttribute("id", "traceFillGroupNode");
                 traceFillGroup.SetAttribute("stroke", "#000080");
                 traceFillGroup.SetAttribute("fill", "url(#GradientRedGreen)");
                 traceFillGroup.SetAttribute("stroke-width", "1");
                 XmlElement traceFillPath = doc.CreateElement("path");
-                float double_frame_time = 0;
+                float elapsed_time = 0;
                 uint i;
                 for (i = 3; i < (br->at(run))->data.size()-3; i++)
                 {
@@ -449,20 +449,20 @@ namespace uBenchmark
                     float instant_fps = (float)(1 / frame_time);
                     if (i == 3)
                     {
-                        s += (" M "+Convert.ToString(400) + " " + Convert.ToString((float)(2720 - instant_fps * fps_per_tenth_graph_height), CultureInfo.InvariantCulture) + " L ");
+                        trace_path += (" M 400 " + Convert.ToString((float)(2720 - instant_fps * y_units_per_fps), CultureInfo.InvariantCulture) + " L ");
                     }
                     else
                     {
                         // calculate total run time as seconds since start of run to frame time
-                        double_frame_time = (float)(double_frame_time + frame_time);
-                        s += (Convert.ToString((float)(double_frame_time * x_units_per_second + 400), CultureInfo.InvariantCulture) + " " + Convert.ToString((float)(2720 - instant_fps * fps_per_tenth_graph_height), CultureInfo.InvariantCulture) + " ");
+                        elapsed_time = (float)(elapsed_time + frame_time);
+                        trace_path += (Convert.ToString((float)(elapsed_time * x_units_per_second + 400), CultureInfo.InvariantCulture) + " " + Convert.ToString((float)(2720 - instant_fps * y_units_per_fps), CultureInfo.InvariantCulture) + " ");
                     }
                     // save frame to file
-                    out_file.Write(Convert.ToString(i-3) + ", " + Convert.ToString(instant_fps, CultureInfo.InvariantCulture) + ", " + Convert.ToString(double_frame_time, CultureInfo.InvariantCulture) + "\n");
+                    out_file.Write(Convert.ToString(i-3) + ", " + Convert.ToString(instant_fps, CultureInfo.InvariantCulture) + ", " + Convert.ToString(elapsed_time, CultureInfo.InvariantCulture) + "\n");
                 }
-                s += (Convert.ToString(4100) + " " + Convert.ToString(2720) + " " + Convert.ToString(400) + " " + Convert.ToString(2720) + " z ");
+                trace_path += "4100 2720 400 2720 z ";
             
-                traceFillPath.SetAttribute("d",s);
+                traceFillPath.SetAttribute("d",trace_path);
                 traceFillPath.SetAttribute("fill", "url(#GradientRedGreen)");
                 traceFillGroup.AppendChild(traceFillPath);
             }
@@ -476,11 +476,10 @@ namespace uBenchmark
             {
                 font_size = 50;
             }
-            float x_step_in_seconds = (float)(3700.0 / ((bench_time+0.0) / 5.0));
+            float x_step_in_pixels = (float)(3700.0 / (bench_time / 5.0));
             float x_pos_in_pixels = 400; 
-            String x_grid_lines = "";
-            String x_pins=x_grid_lines;
-            String x_grid_lines_path = x_grid_lines;
+            String x_pins = "";
+            String x_grid_lines_path = "";
             XmlElement xGroup = doc.CreateElement("g");
             xGroup.SetAttribute("id", "xAxisNumbersGroupNode");
             xGroup.SetAttribute("font-family", "Times New Roman");
@@ -491,7 +490,7 @@ namespace uBenchmark
             {
                 XmlElement xText = doc.CreateElement("text");
                 xText.SetAttribute("x", Convert.ToString(x_pos_in_pixels, CultureInfo.InvariantCulture));
-                xText.SetAttribute("y", Convert.ToString(2853));
+                xText.SetAttribute("y", "2853");
                 xText.AppendChild(doc.CreateTextNode(Convert.ToString(total_sec)));
                 xGroup.AppendChild(xText);
 
@@ -501,7 +500,7 @@ namespace uBenchmark
                             x_pos_in_pixels,2720 
                             ));
                 // increase by modulus
-                x_pos_in_pixels+=x_step_in_seconds;
+                x_pos_in_pixels+=x_step_in_pixels;
                 total_sec += 5;
             }while(x_pos_in_pixels<4100);
             
@@ -524,12 +523,11 @@ namespace uBenchmark
             doc.DocumentElement.AppendChild(xGroup);
 
             // converting maximum of 10's of TPS to broad diagram units
-            float rate_multiplier = (float)(-2260.0 / ((max_fps + 0.0) / 10.0));
+            float y_step_in_pixels = (float)(-2260.0 / (max_fps / 10.0));
             // calculating Y axe properties
             float y_pos_in_pixels = 2720; 
             String y_pins = "";
-            String y_grid_lines = y_pins;
-            String y_grid_lines_path = y_pins;
+            String y_grid_lines_path = "";
             XmlElement yGroup = doc.CreateElement("g");
             yGroup.SetAttribute("id", "yAxisNumbersGroupNode");
             yGroup.SetAttribute("font-family", "Times New Roman");
@@ -539,7 +537,7 @@ namespace uBenchmark
             do
             {
                 XmlElement yText = doc.CreateElement("text");
-                yText.SetAttribute("x", Convert.ToString(335));
+                yText.SetAttribute("x", "335");
                 yText.SetAttribute("y", Convert.ToString(y_pos_in_pixels + 15, CultureInfo.InvariantCulture));
                 yText.AppendChild(doc.CreateTextNode(Convert.ToString(total_fps)));
                 yGroup.AppendChild(yText);
@@ -549,7 +547,7 @@ namespace uBenchmark
                 y_pins += (create_svg_line
                             (400,y_pos_in_pixels ,350 ,y_pos_in_pixels));
                 // increase by modulus
-                y_pos_in_pixels+=rate_multiplier;
+                y_pos_in_pixels+=y_step_in_pixels;
                 total_fps += 10;
             }while(y_pos_in_pixels>460);
             
@@ -632,7 +630,7 @@ namespace uBenchmark
             traceGroup.SetAttribute("stroke-linecap", "round");
             traceGroup.SetAttribute("fill", "none");
             XmlElement trace = doc.CreateElement("path");
-            trace.SetAttribute("d", s);
+            trace.SetAttribute("d", trace_path);
             trace.SetAttribute("stroke", "#000000");
             traceGroup.AppendChild(trace);
             // append to document
