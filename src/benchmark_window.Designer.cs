@@ -211,19 +211,18 @@ namespace uBenchmark
             // API must exist on target machine
             resolution_params res=bp._resolution;
             resolution_params save_res=new resolution_params(res._res_width,res._res_height,res._res_index);
-            int res_index;
+            int last_api;
             ushort prior_API = bp._dx_api;
             // checking supported DirectX API version
-            res_index = cbDirectX.Items.Count - 1;
-            if (bp._dx_api > res_index)
+            last_api = cbDirectX.Items.Count - 1;
+            if (bp._dx_api > last_api)
             {
-                bp._dx_api = (ushort)res_index;
+                bp._dx_api = (ushort)last_api;
             }
             // checking supported resolutions
             for (i = 0; i < cbResolution.Items.Count; i++)
             {
                 resolution_params curr_res = ((resolution_params)cbResolution.Items[i]);
-                res = bp._resolution;
                 if ((res._res_width == curr_res._res_width) &&
                     (res._res_height == curr_res._res_height))
                 {
@@ -254,15 +253,14 @@ namespace uBenchmark
             }
         }
 
-        private void mark_preset_unsaved(uint index)
+        private void mark_preset_unsaved(int index)
         {
-            ((bench_params)lbPresets.Items[(int)index])._saved = false;
+            ((bench_params)lbPresets.Items[index])._saved = false;
             update_params_access();
         }
 
         private void update_params_access()
         {
-            byte enable_group;
             bool enable = lbPresets.SelectedIndex >= 0;
             btnRunBenchmark.Enabled = (lbPresets.Items.Count > 0);
             grpParams.Enabled = enable;
@@ -276,8 +274,7 @@ namespace uBenchmark
                 lblAntialiasing.Enabled = (api != 0);
                 cbAntialiasing.Enabled = (api != 0);
 
-                enable_group = (byte)(((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._saved ?0:1);
-                btnSavePreset.Enabled = (enable_group!=0);
+                btnSavePreset.Enabled = !((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._saved;
 
                 chkTesselation.Enabled = false;
                 
@@ -1607,33 +1604,33 @@ namespace uBenchmark
                     // validate support
                     this.check_supported_api_and_resolutions(bp);
                     // check if nothing else with the same name
-                    bench_params parse;
+                    bench_params listed;
                     for (int i = 0; i < this.lbPresets.Items.Count; i++)
                     {
-                        parse = (bench_params)this.lbPresets.Items[i];
-                        if (parse._name == bp._name)
+                        listed = (bench_params)this.lbPresets.Items[i];
+                        if (listed._name == bp._name)
                         {
-                            if (parse.is_equal(bp) != 0)
+                            if (listed.is_equal(bp) != 0)
                             {
-                                MessageBox.Show("Preset [" + parse._name + "] already exist!");
+                                MessageBox.Show("Preset [" + listed._name + "] already exist!");
                             }
-                            else if (MessageBox.Show("Replace old preset [" + parse._name + "]?", "Warning", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                            else if (MessageBox.Show("Replace old preset [" + listed._name + "]?", "Warning", MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
                                 // select the preset of the same name
                                 lbPresets.SelectedIndex = i;
                                 // replace internal values
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._dx_api = bp._dx_api;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._resolution._res_height = bp._resolution._res_height;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._resolution._res_width = bp._resolution._res_width;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._resolution._res_index = bp._resolution._res_index;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._quality = bp._quality;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._antialiasing = bp._antialiasing;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._texture_filtering = bp._texture_filtering;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._physx = bp._physx;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._tesselation = bp._tesselation;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._dof = bp._dof;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._scene = bp._scene;
-                                ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._runs = bp._runs;
+                                listed._dx_api = bp._dx_api;
+                                listed._resolution._res_height = bp._resolution._res_height;
+                                listed._resolution._res_width = bp._resolution._res_width;
+                                listed._resolution._res_index = bp._resolution._res_index;
+                                listed._quality = bp._quality;
+                                listed._antialiasing = bp._antialiasing;
+                                listed._texture_filtering = bp._texture_filtering;
+                                listed._physx = bp._physx;
+                                listed._tesselation = bp._tesselation;
+                                listed._dof = bp._dof;
+                                listed._scene = bp._scene;
+                                listed._runs = bp._runs;
                                 // update controls
                                 update_selected_preset();
                             }
@@ -1666,26 +1663,26 @@ namespace uBenchmark
 
         private void btnDeletePreset_Click(object sender, EventArgs e)
         {
-            uint num;
-            uint num2;
+            int new_index;
+            int prior_index;
             if (this.lbPresets.SelectedIndex == 0)
             {
-                num2 = 0;
+                prior_index = 0;
             }
             else
             {
-                num2 = (uint)(this.lbPresets.SelectedIndex - 1);
+                prior_index = this.lbPresets.SelectedIndex - 1;
             }
             this.lbPresets.Items.Remove(this.lbPresets.SelectedItem);
             if (this.lbPresets.Items.Count == 0)
             {
-                num = unchecked((uint)(-1));
+                new_index = -1;
             }
             else
             {
-                num = num2;
+                new_index = prior_index;
             }
-            this.lbPresets.SelectedIndex = (int)num;
+            this.lbPresets.SelectedIndex = new_index;
             // the list may report the change of selection before the item is gone, so the buttons
             // are set again for the list as it is now
             update_params_access();
@@ -1696,10 +1693,10 @@ namespace uBenchmark
 
             bench_params bp;
             // make it all saved or ask to save them
-            string[] array = new string[0];
-            for (uint num = 0u; num < lbPresets.Items.Count; num++)
+            string[] preset_files = new string[0];
+            for (int i = 0; i < lbPresets.Items.Count; i++)
             {
-                bp = ((bench_params)this.lbPresets.Items[(int)num]);
+                bp = ((bench_params)this.lbPresets.Items[i]);
                 if (!bp._saved)
                 {
                     // save changes if we have some
@@ -1717,21 +1714,19 @@ namespace uBenchmark
                             continue;
                     }
                 }
-                Array.Resize<string>(ref array, array.Length + 1);
-                array.SetValue(bp.file_name(), array.Length - 1);
+                Array.Resize<string>(ref preset_files, preset_files.Length + 1);
+                preset_files[preset_files.Length - 1] = bp.file_name();
             }
-            Registry.SetValue(registry_key, "Presets", array);
+            Registry.SetValue(registry_key, "Presets", preset_files);
         }
 
         private void cbDirectX_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.lbPresets.SelectedIndex >= 0 && ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._dx_api != (ushort)this.cbDirectX.SelectedIndex)
             {
-                ushort num = (ushort)this.cbDirectX.SelectedIndex;
-                ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._dx_api = num;
-                byte enable_tess=(byte)(this.cbDirectX.SelectedIndex == 2 ? 1 : 0);
-                this.chkTesselation.Checked=(enable_tess!=0);
-                this.mark_preset_unsaved((uint)this.lbPresets.SelectedIndex);
+                ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._dx_api = (ushort)this.cbDirectX.SelectedIndex;
+                this.chkTesselation.Checked=(this.cbDirectX.SelectedIndex == 2);
+                this.mark_preset_unsaved(this.lbPresets.SelectedIndex);
             }
         }
 
@@ -1742,16 +1737,15 @@ namespace uBenchmark
                 bench_params bp = ((bench_params)this.lbPresets.Items[lbPresets.SelectedIndex]);
                 resolution_params res_new=((resolution_params)this.cbResolution.Items[cbResolution.SelectedIndex]);
                 resolution_params res=bp._resolution;
-                ushort new_m_width = res_new._res_width;
-                if (((res._res_width != new_m_width) ||
+                if (((res._res_width != res_new._res_width) ||
                     (res._res_height != res_new._res_height)) ||
                     (res._res_index != res_new._res_index))
                 {
-                    res._res_width=new_m_width;
+                    res._res_width=res_new._res_width;
                     bp._resolution._res_height=res_new._res_height;
                     bp._resolution._res_index=res_new._res_index;
-                    lbPresets.Items[(int)lbPresets.SelectedIndex] = bp;
-                    this.mark_preset_unsaved((uint)lbPresets.SelectedIndex);
+                    lbPresets.Items[lbPresets.SelectedIndex] = bp;
+                    this.mark_preset_unsaved(lbPresets.SelectedIndex);
                 }
             }
         }
@@ -1765,9 +1759,8 @@ namespace uBenchmark
                 if (((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._quality != (ushort)this.cbQuality.SelectedIndex)
                 {
                     // mark preset unsaved
-                    ushort num = (ushort)this.cbQuality.SelectedIndex;
-                    ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._quality = num;
-                    this.mark_preset_unsaved((uint)this.lbPresets.SelectedIndex);
+                    ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._quality = (ushort)this.cbQuality.SelectedIndex;
+                    this.mark_preset_unsaved(this.lbPresets.SelectedIndex);
                 }
             }
         }
@@ -1776,9 +1769,8 @@ namespace uBenchmark
         {
             if (this.lbPresets.SelectedIndex >= 0 && ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._antialiasing != (ushort)this.cbAntialiasing.SelectedIndex)
             {
-                ushort num = (ushort)this.cbAntialiasing.SelectedIndex;
-                ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._antialiasing = num;
-                this.mark_preset_unsaved((uint)this.lbPresets.SelectedIndex);
+                ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._antialiasing = (ushort)this.cbAntialiasing.SelectedIndex;
+                this.mark_preset_unsaved(this.lbPresets.SelectedIndex);
             }
         }
 
@@ -1786,9 +1778,8 @@ namespace uBenchmark
         {
             if (this.lbPresets.SelectedIndex >= 0 && ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._texture_filtering != (ushort)this.cbTextureFiltering.SelectedIndex)
             {
-                ushort num = (ushort)this.cbTextureFiltering.SelectedIndex;
-                ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._texture_filtering = num;
-                this.mark_preset_unsaved((uint)this.lbPresets.SelectedIndex);
+                ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._texture_filtering = (ushort)this.cbTextureFiltering.SelectedIndex;
+                this.mark_preset_unsaved(this.lbPresets.SelectedIndex);
             }
         }
 
@@ -1797,7 +1788,7 @@ namespace uBenchmark
             if (this.lbPresets.SelectedIndex >= 0 && ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._tesselation != this.chkTesselation.Checked)
             {
                 ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._tesselation = this.chkTesselation.Checked;
-                this.mark_preset_unsaved((uint)this.lbPresets.SelectedIndex);
+                this.mark_preset_unsaved(this.lbPresets.SelectedIndex);
             }
         }
 
@@ -1806,7 +1797,7 @@ namespace uBenchmark
             if (this.lbPresets.SelectedIndex >= 0 && ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._dof != this.chkDOF.Checked)
             {
                 ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._dof = this.chkDOF.Checked;
-                this.mark_preset_unsaved((uint)this.lbPresets.SelectedIndex);
+                this.mark_preset_unsaved(this.lbPresets.SelectedIndex);
             }
         }
 
@@ -1814,9 +1805,8 @@ namespace uBenchmark
         {
             if (this.lbPresets.SelectedIndex >= 0 && ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._scene != (ushort)this.cbScene.SelectedIndex)
             {
-                ushort num = (ushort)this.cbScene.SelectedIndex;
-                ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._scene = num;
-                this.mark_preset_unsaved((uint)this.lbPresets.SelectedIndex);
+                ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._scene = (ushort)this.cbScene.SelectedIndex;
+                this.mark_preset_unsaved(this.lbPresets.SelectedIndex);
             }
         }
 
@@ -1827,28 +1817,25 @@ namespace uBenchmark
 
         private void chkLoadLast_CheckedChanged(object sender, EventArgs e)
         {
-            byte enabled=(byte)(this.chkLoadLast.Checked ? 1 : 0);
-            _load_last_preset = (enabled!=0);
-            Registry.SetValue(registry_key, "LoadLast", (enabled!=0));
+            _load_last_preset = this.chkLoadLast.Checked;
+            Registry.SetValue(registry_key, "LoadLast", _load_last_preset);
         }
 
         private void chkSaveOnExit_CheckedChanged(object sender, EventArgs e)
         {
-            byte enabled = (byte)(this.chkSaveOnExit.Checked ? 1 : 0);
-            _save_changes_on_exit = (enabled != 0);
-            Registry.SetValue(registry_key, "AutoSaveChanges", (enabled != 0));
+            _save_changes_on_exit = this.chkSaveOnExit.Checked;
+            Registry.SetValue(registry_key, "AutoSaveChanges", _save_changes_on_exit);
         }
 
         private void numRuns_ValueChanged(object sender, EventArgs e)
         {
             if (lbPresets.SelectedIndex >= 0)
             {
-                decimal num=numRuns.Value;
-                if (((bench_params)lbPresets.Items[(int)lbPresets.SelectedIndex])._runs != System.Convert.ToUInt16(num))
+                decimal runs=numRuns.Value;
+                if (((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._runs != System.Convert.ToUInt16(runs))
                 {
-                    num=numRuns.Value;
-                    ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._runs = System.Convert.ToUInt16(num);
-                    this.mark_preset_unsaved((uint)this.lbPresets.SelectedIndex);
+                    ((bench_params)this.lbPresets.Items[this.lbPresets.SelectedIndex])._runs = System.Convert.ToUInt16(runs);
+                    this.mark_preset_unsaved(this.lbPresets.SelectedIndex);
                 }
             }
         }
@@ -1858,7 +1845,7 @@ namespace uBenchmark
             if (lbPresets.SelectedIndex >= 0 && ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._physx != chkPhysX.Checked)
             {
                 ((bench_params)lbPresets.Items[lbPresets.SelectedIndex])._physx = chkPhysX.Checked;
-                this.mark_preset_unsaved((uint)lbPresets.SelectedIndex);
+                this.mark_preset_unsaved(lbPresets.SelectedIndex);
             }
         }
 	}
