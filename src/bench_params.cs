@@ -184,10 +184,10 @@ namespace uBenchmark {
 				_runs                   = doc.DocumentElement.GetElementsByTagName("runs").Count > 0 ? Convert.ToUInt16(doc.DocumentElement.GetElementsByTagName("runs").Item(0).InnerText) : (UInt16)3;
 
 			// cut the name at the first delimiter
-			char[] del = {'.', '\u0001'};
+			char[] delimiters = {'.', '\u0001'};
 
-			string[] _name_parts = Path.GetFileName(name).Split(del);
-			if (_name_parts.Length > 0) _name = _name_parts[0];
+			string[] name_parts = Path.GetFileName(name).Split(delimiters);
+			if (name_parts.Length > 0) _name = name_parts[0];
 
 			// set fields
 			_saved     = true;
